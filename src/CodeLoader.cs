@@ -131,12 +131,12 @@ namespace Lua_Remote_Debugger
         }
 
         /// <summary>
-        /// Lowercased backslash form makes "A/b.lua " and "a\\b.lua" the same key in both static
-        /// tables.
+        /// Lowercased form with the system's own separator makes "A/b.lua " and "a\\b.lua" the same
+        /// key in both static tables on Windows, and keeps the path openable elsewhere.
         /// </summary>
         private static string NormalizeFilename(string filename)
         {
-            return filename.Replace("/", "\\").Trim().ToLower();
+            return filename.Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar).Trim().ToLower();
         }
 
         /// <summary>

@@ -202,6 +202,11 @@ namespace Lua_Remote_Debugger
         /// </summary>
         public void Stop()
         {
+            // A host that was never started (the port was not a number) has nothing to stop.
+            if (bgw == null)
+            {
+                return;
+            }
             // The finally block makes the disconnect event, the log line and the worker teardown
             // happen even when Debugger.Stop throws. The exception still propagates afterwards.
             try

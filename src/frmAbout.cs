@@ -12,13 +12,13 @@ namespace Lua_Remote_Debugger {
         }
 
         private void HideForm(object sender, EventArgs e) {
-            this.Hide();
+            this.Close();
         }
 
         private void frmAbout_KeyUp(object sender, KeyEventArgs e) {
             // Without a control box, Escape or a click on the form are the ways to hide it.
             if (e.KeyCode == Keys.Escape) {
-                this.Hide();
+                this.Close();
             }
         }
 

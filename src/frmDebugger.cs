@@ -237,7 +237,7 @@ namespace Lua_Remote_Debugger
 			tsbHost.Checked = false; 
 			// A failed launch goes through the same uncheck-and-rerun path as the user switching
 			// hosting off.
-			this.tsbHost_Click(sender, e);
+			this.tsbHost_Click(tsbHost, e);
 		}
 
 		private void HostThread_ListBreakpointsOperationFinished(object sender, StringArrivedEventArgs e) {
