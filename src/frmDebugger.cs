@@ -121,6 +121,9 @@ namespace Lua_Remote_Debugger
 			this.CodeLoader = new CodeLoader(this.lvwCode);
             this.tsSearchGlobals.Visible = true;
             this.tsSearchLocals.Visible = true;
+            // Mono sizes an empty tool-strip text box to no width; the minimum keeps them typable.
+            this.tstSearchGlobals.Control.MinimumSize = new Size(160, 0);
+            this.tstSearchLocals.Control.MinimumSize = new Size(160, 0);
             // The designer leaves a single space in these boxes, and it is cleared here.
             this.rtbConnection.Text = "";
             this.rtbLog.Text = "";
