@@ -267,7 +267,7 @@ namespace Lua_Remote_Debugger.Tests
 
                     NewCondition(s, "x ==");
                     s.Answer(() => s.Client.Expect("SETW x%20%3D%3D", "400 Bad Request\n"));
-                    Assert.Equal(1, conditions.Items.Count);
+                    Assert.Single(conditions.Items);
                     Assert.Contains(String.Format(L18nMan.GetString("Message", "FailedToSetCondition"), "x =="), s.Log);
 
                     s.Button("tsbContinue").PerformClick();
@@ -282,7 +282,7 @@ namespace Lua_Remote_Debugger.Tests
 
                     s.Button("tsbDeleteCondition").PerformClick();
                     s.Answer(() => s.Client.Expect("DELW 1", "200 OK\n"));
-                    Assert.Equal(0, conditions.Items.Count);
+                    Assert.Empty(conditions.Items);
                 }
             });
         }
@@ -358,8 +358,8 @@ namespace Lua_Remote_Debugger.Tests
                     s.Connect("nil");
                     s.Button("tsbHost").PerformClick();
                     Assert.Null(s.Client.ReadLine());
-                    Assert.Equal(0, s.Code.Items.Count);
-                    Assert.Equal(0, s.Get<ListView>("lvwStackInfo").Items.Count);
+                    Assert.Empty(s.Code.Items);
+                    Assert.Empty(s.Get<ListView>("lvwStackInfo").Items);
                     Assert.Contains(L18nMan.GetString("Message", "HostTerminated"), s.Log);
                     Assert.True(s.Get<ToolStripTextBox>("tstPort").Enabled);
                 }
@@ -381,7 +381,7 @@ namespace Lua_Remote_Debugger.Tests
                         s.Client.Dispose();
                     });
                     Ui.Until(() => s.Log.Contains(L18nMan.GetString("Message", "ClientDisconnected")), "the disconnect");
-                    Assert.Equal(0, s.Code.Items.Count);
+                    Assert.Empty(s.Code.Items);
                     Assert.False(s.Button("tsbContinue").Enabled);
 
                     s.Connect("nil");
