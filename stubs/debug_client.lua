@@ -61,15 +61,11 @@ local function chunk_name(source)
   return "[SCRIPT] " .. source
 end
 
-local function send(s)
-  conn:send(s)
-end
-
 local function reply(status, payload)
   if payload then
-    send(status .. " " .. #payload .. "\n" .. payload)
+    conn:send(status .. " " .. #payload .. "\n" .. payload)
   else
-    send(status .. "\n")
+    conn:send(status .. "\n")
   end
 end
 
@@ -296,9 +292,8 @@ local function hook(event, line)
   local file = chunk_name(info.source):gsub("^@", "")
   local depth = stack_depth()
   local status
-  if mode == "step" or (mode == "over" and depth <= over_depth) then
-    status = "202 Paused " .. escape(file) .. " " .. line
-  elseif breakpoints[normalize(file)] and breakpoints[normalize(file)][line] then
+  local marked = breakpoints[normalize(file)]
+  if mode == "step" or (mode == "over" and depth <= over_depth) or (marked and marked[line]) then
     status = "202 Paused " .. escape(file) .. " " .. line
   elseif mode == "run" and next(conditions) then
     local index = true_condition()
@@ -308,7 +303,7 @@ local function hook(event, line)
   end
   if status then
     paused_func = info.func
-    send(status .. "\n")
+    reply(status)
     if not serve(depth) then debug.sethook() end
   end
 end
