@@ -63,12 +63,12 @@ namespace Lua_Remote_Debugger
                 Clear();
                 InAction = true;
                 _output.BeginUpdate();
-                // Splits on both newline and semicolon, so "a=1;b=2" becomes two rows. Numbering
-                // starts at 0 here but at 1 for files.
-                string[] lines = code.Split('\n', ';');
+                // One row per script line, numbered from 1 as for files, so the reported line
+                // numbers and the rows agree.
+                string[] lines = code.Split('\n');
                 for (int i = 0; i < lines.Length; i++)
                 {
-                    _output.Items.Add(new ListViewItem(new string[] { "", i.ToString(), lines[i].Replace("\t", "    ") }));
+                    _output.Items.Add(new ListViewItem(new string[] { "", (i + 1).ToString(), lines[i].Replace("\t", "    ") }));
                 }
                 _output.EndUpdate();
                 InAction = false;
@@ -118,6 +118,12 @@ namespace Lua_Remote_Debugger
                 }
                 catch
                 {
+                    // A read error in the middle of the fill still ends the update.
+                    if (InAction)
+                    {
+                        InAction = false;
+                        _output.EndUpdate();
+                    }
                     Log.print("Failed to open file " + filename);
                 }
                 finally

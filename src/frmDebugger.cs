@@ -345,7 +345,7 @@ namespace Lua_Remote_Debugger
 								}
 								line = Convert.ToInt32(raw[4]);
 								//chunk and line info
-								lvwStackInfo.Items.Add(new ListViewItem(new string[4] {Convert.ToString(level), file, Convert.ToString(line), DebuggerHost.decode(chunk, true)}));
+								lvwStackInfo.Items.Add(new ListViewItem(new string[4] {Convert.ToString(level), file, Convert.ToString(line), chunk}));
 								//Other info(Locals)
 								for (int i = 5; i < raw.Length; i++) {
 									// The split is capped at three parts so an '=' inside the

@@ -20,6 +20,7 @@ namespace Lua_Remote_Debugger.Tests
         public readonly int Port;
         public readonly string File;
         public FakeClient Client;
+        public const string Chunk = "[SCRIPT] s = string.format('%02d', 5)";
 
         public Session()
         {
@@ -57,7 +58,8 @@ namespace Lua_Remote_Debugger.Tests
 
         public string Stack(int line)
         {
-            return "3;lua;@" + File + ";nil;" + line + ";l=x=2;l=t=table:%200x1\r4;c";
+            return "3;lua;@" + File + ";nil;" + line + ";l=x=2;l=t=table:%200x1\r4;c\r5;lua;"
+                + DebuggerHost.encode(Chunk) + ";nil;1;l=s=%2205%22";
         }
 
         /// <summary>
@@ -167,7 +169,7 @@ namespace Lua_Remote_Debugger.Tests
 
                     s.Button("tsbCallStack").PerformClick();
                     ListView stack = s.Get<ListView>("lvwStackInfo");
-                    Assert.Equal(2, stack.Items.Count);
+                    Assert.Equal(3, stack.Items.Count);
                     Assert.Equal(L18nMan.GetString("StackInfo", "InMainChunk"), stack.Items[0].SubItems[1].Text);
                     Assert.Equal(L18nMan.GetString("StackInfo", "CFunction"), stack.Items[1].SubItems[1].Text);
                     ListView locals = s.Get<ListView>("lvwLocals");
@@ -181,6 +183,10 @@ namespace Lua_Remote_Debugger.Tests
                     Ui.Call(s.Form, "lvwStackInfo_DoubleClick", stack, EventArgs.Empty);
                     frmCodeView view = Ui.Open<frmCodeView>();
                     Assert.EndsWith(s.File, view.Text);
+
+                    stack.Items[2].Selected = true;
+                    Assert.Equal(Session.Chunk, stack.Items[2].SubItems[3].Text);
+                    Assert.Equal("\"05\"", ((ListViewItem)Assert.Single(locals.Items)).SubItems[1].Text);
                 }
             });
         }
