@@ -215,6 +215,7 @@ namespace Lua_Remote_Debugger
             }
             finally
             {
+                pending.Clear();
                 OnClientDisconnect(new EventArgs());
                 Log.print(LogType.Default, L18nMan.GetString("Message", "HostTerminated"), Color.Silver, false);
 
@@ -230,9 +231,10 @@ namespace Lua_Remote_Debugger
         /// </summary>
         public void STEP()
         {
-            // RunWorkerAsync throws InvalidOperationException while the worker is busy. The empty
-            // catch then drops the command without any event, so callers get no result for it. The
-            // same applies to every command method below.
+            // RunWorkerAsync throws InvalidOperationException while the worker is busy, and the
+            // empty catch drops the step, as it does for RUN and STEPOVER: a second F5 while the
+            // script runs must not run it on again after its next stop. The commands from SETB on
+            // go through RunOrQueue, which keeps them until the worker is free.
             try
             {
                 bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.Step, null));
@@ -276,7 +278,7 @@ namespace Lua_Remote_Debugger
         {
             try
             {
-                bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.SetBreakpoint, new LinePosition(filename, line)));
+                RunOrQueue(new ThreadAction(ThreadActionType.SetBreakpoint, new LinePosition(filename, line)));
             }
             catch
             { }
@@ -291,7 +293,7 @@ namespace Lua_Remote_Debugger
         {
             try
             {
-                bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.DeleteBreakpoint, new LinePosition(filename, line)));
+                RunOrQueue(new ThreadAction(ThreadActionType.DeleteBreakpoint, new LinePosition(filename, line)));
             }
             catch
             { }
@@ -307,7 +309,7 @@ namespace Lua_Remote_Debugger
             {
                 // The expression is stored as the action value. thread_dowork casts it back to
                 // string, so the type here has to match that cast.
-                bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.SetCondition, expr));
+                RunOrQueue(new ThreadAction(ThreadActionType.SetCondition, expr));
             }
             catch
             { }
@@ -324,7 +326,7 @@ namespace Lua_Remote_Debugger
             {
                 // Boxed as int, and thread_dowork unboxes it with (int). Another numeric type
                 // would fail that cast.
-                bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.DeleteCondition, idx));
+                RunOrQueue(new ThreadAction(ThreadActionType.DeleteCondition, idx));
             }
             catch
             { }
@@ -339,7 +341,7 @@ namespace Lua_Remote_Debugger
         {
             try
             {
-                bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.Execute, expr));
+                RunOrQueue(new ThreadAction(ThreadActionType.Execute, expr));
             }
             catch
             { }
@@ -353,7 +355,7 @@ namespace Lua_Remote_Debugger
         {
             try
             {
-                bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.GetTable, expr));
+                RunOrQueue(new ThreadAction(ThreadActionType.GetTable, expr));
             }
             catch
             { }
@@ -367,7 +369,7 @@ namespace Lua_Remote_Debugger
             try
             {
                 // Boxed bool; thread_dowork unboxes it with (bool).
-                bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.GetGlobals, IgnoreInternal));
+                RunOrQueue(new ThreadAction(ThreadActionType.GetGlobals, IgnoreInternal));
             }
             catch
             { }
@@ -380,10 +382,28 @@ namespace Lua_Remote_Debugger
         {
             try
             {
-                bgw.RunWorkerAsync(new ThreadAction(ThreadActionType.ListBreakpoints, null));
+                RunOrQueue(new ThreadAction(ThreadActionType.ListBreakpoints, null));
             }
             catch
             { }
+        }
+
+        /// <summary>
+        /// Commands given while the worker runs another job wait here, and thread_end starts them
+        /// in turn. Stop and a lost client drop them.
+        /// </summary>
+        protected Queue<ThreadAction> pending = new Queue<ThreadAction>();
+
+        protected void RunOrQueue(ThreadAction action)
+        {
+            if (bgw.IsBusy)
+            {
+                pending.Enqueue(action);
+            }
+            else
+            {
+                bgw.RunWorkerAsync(action);
+            }
         }
 
         /// <summary>
@@ -587,6 +607,11 @@ namespace Lua_Remote_Debugger
                         }
                 }
             }
+            // The next queued command starts once this job is done.
+            if (pending.Count > 0 && !bgw.IsBusy)
+            {
+                bgw.RunWorkerAsync(pending.Dequeue());
+            }
         }
 
         /// <summary>
@@ -673,6 +698,7 @@ namespace Lua_Remote_Debugger
                     }
                 case ThreadActionType.ClientDisconnect:
                     {
+                        pending.Clear();
                         OnClientDisconnect((EventArgs)a.value);
                         break;
                     }

@@ -270,10 +270,12 @@ namespace Lua_Remote_Debugger.Tests
                     NewCondition(s, "x == 2");
                     s.Answer(() => s.Client.Expect("SETW x%20%3D%3D%202", "200 OK 1\n"));
                     Assert.Equal("x == 2", conditions.Items[0].SubItems[2].Text);
+                    NewCondition(s, "x == 3");
+                    s.Answer(() => s.Client.Expect("SETW x%20%3D%3D%203", "200 OK 2\n"));
 
                     NewCondition(s, "x ==");
                     s.Answer(() => s.Client.Expect("SETW x%20%3D%3D", "400 Bad Request\n"));
-                    Assert.Single(conditions.Items);
+                    Assert.Equal(2, conditions.Items.Count);
                     Assert.Contains(String.Format(L18nMan.GetString("Message", "FailedToSetCondition"), "x =="), s.Log);
 
                     s.Button("tsbContinue").PerformClick();
@@ -286,8 +288,14 @@ namespace Lua_Remote_Debugger.Tests
                     Assert.True(conditions.Items[0].Selected);
                     Assert.Contains(String.Format(L18nMan.GetString("Message", "BreakedAtCondition"), s.File, 4, 1, "x == 2"), s.Log);
 
+                    // Both selected rows are deleted, the second while the first is still on its way.
+                    conditions.Items[1].Selected = true;
                     s.Button("tsbDeleteCondition").PerformClick();
-                    s.Answer(() => s.Client.Expect("DELW 1", "200 OK\n"));
+                    s.Answer(() =>
+                    {
+                        s.Client.Expect("DELW 1", "200 OK\n");
+                        s.Client.Expect("DELW 2", "200 OK\n");
+                    });
                     Assert.Empty(conditions.Items);
                 }
             });
